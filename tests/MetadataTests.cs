@@ -5,7 +5,7 @@ namespace MetaMagicCaptureOne
 {
 	public class MetadataTests
 	{
-		private static void AssertNoStringIsNull(object record)
+		private static void AssertEveryStringIsEmpty(object record)
 		{
 			foreach (FieldInfo field in record.GetType().GetFields())
 			{
@@ -53,7 +53,7 @@ namespace MetaMagicCaptureOne
 		public void NewImageMetadataHoldsNoNullAndNoPosition()
 		{
 			var image = new ImageMetadata();
-			AssertNoStringIsNull(image);
+			AssertEveryStringIsEmpty(image);
 			Assert.Empty(image.Keywords);
 			Assert.False(image.Ai.HasAny());
 			Assert.Null(image.Latitude);
@@ -64,7 +64,7 @@ namespace MetaMagicCaptureOne
 		public void NewMetadataPlanHoldsNoNullAndDoesNothing()
 		{
 			var plan = new MetadataPlan();
-			AssertNoStringIsNull(plan);
+			AssertEveryStringIsEmpty(plan);
 			Assert.Empty(plan.Keywords);
 			Assert.NotNull(plan.Ai);
 			Assert.Equal("none", plan.Ocr.Action);
